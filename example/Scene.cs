@@ -238,7 +238,10 @@ public static class Scene
 		return figure;
 	}
 
-	/// <summary>Tabs numbered from first (negative in the studios) and their item lists, the first one shown.</summary>
+	/// <summary>
+	/// Tabs numbered from first (negative in the studios) and their item lists, hidden until a tab
+	/// shows one; the basic studio's first list, which no tab opens, is shown.
+	/// </summary>
 	static GameObject[] Tabs(Transform panel, UIManager ui, int first, int count)
 	{
 		Transform tabs = Add(panel, "Tabs").transform;
@@ -250,7 +253,7 @@ public static class Scene
 			TabButton tab = Add<TabButton>(tabs, "Tab" + Math.Abs(number));
 			tab.iTabNumber = number;
 			tab._uiManager = ui;
-			listObjects[i] = Add(lists, "List" + Math.Abs(number), i == 0);
+			listObjects[i] = Add(lists, "List" + Math.Abs(number), i == 0 && first == -1);
 		}
 		return listObjects;
 	}
