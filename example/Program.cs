@@ -10,7 +10,14 @@ public static class Program
 		string line;
 		while ((line = Console.ReadLine()) != null)
 		{
-			Scene.Tap(line, Console.Out);
+			try
+			{
+				Scene.Tap(line, Console.Out);
+			}
+			catch (Exception e)
+			{
+				Console.WriteLine("Error: " + e.Message);
+			}
 			Player.Step();
 		}
 	}

@@ -241,7 +241,7 @@ namespace UnityEngine
 		public Vector3 localPosition;
 		public Vector3 localScale = Vector3.one;
 
-		public Transform parent { get { return m_Parent; } set { SetParent(value); } }
+		public Transform parent { get { return m_Parent; } }
 
 		public int childCount { get { return m_Children.Count; } }
 
@@ -250,11 +250,6 @@ namespace UnityEngine
 		public Transform GetChild(int index)
 		{
 			return m_Children[index];
-		}
-
-		public void SetParent(Transform parent)
-		{
-			SetParent(parent, true);
 		}
 
 		public void SetParent(Transform parent, bool worldPositionStays)
@@ -358,8 +353,6 @@ namespace UnityEngine
 		internal static List<Coroutine> s_Coroutines = new List<Coroutine>();
 		static double s_dTime;
 		static long s_lFrame;
-
-		public static float time { get { return (float)s_dTime; } }
 
 		/// <summary>Removes every object and coroutine, for a new scene.</summary>
 		public static void Clear()
@@ -533,7 +526,6 @@ namespace UnityEngine
 			this.z = z;
 		}
 
-		public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
 		public static Vector3 one { get { return new Vector3(1, 1, 1); } }
 
 		public static Vector3 operator +(Vector3 a, Vector3 b)
