@@ -177,13 +177,13 @@ public class MainSceneTests
 	}
 
 	[Theory]
-	[InlineData("ko_KR.UTF-8", "마이리틀스타", "받기")]
-	[InlineData("ja_JP.UTF-8", "マイ·リトル·スター", "")]
-	[InlineData("de_DE.UTF-8", "My Little Star", "")]
-	public void LabelsFollowTheDeviceLanguage(string lang, string title, string receive)
+	[InlineData("ko_KR.UTF-8", "Name", "받기")]
+	[InlineData("ja_JP.UTF-8", "キャラ名", "")]
+	[InlineData("de_DE.UTF-8", "Name", "")]
+	public void LabelsFollowTheDeviceLanguage(string lang, string name, string receive)
 	{
 		Game.Start("main", lang);
-		Assert.Equal(title, Game.Get<Text>("Canvas/Main/Title").text);
+		Assert.Equal(name, Game.Get<Text>("Canvas/Main/NameLabel").text);
 		Assert.Equal(receive, Game.Get<Text>("Canvas/Main/Receive").text);
 	}
 
