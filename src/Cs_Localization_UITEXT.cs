@@ -494,7 +494,7 @@ public class Cs_Localization_UITEXT : MonoBehaviour {
 				szGameText = "您想初始化现在你的角色吗？";
 				break;
 			case 17:
-				szGameText = "您想买这个包吗？";
+				szGameText = "您想看广告来获得它吗？";
 				break;
 			case 18:
 				szGameText = "您想购买包裹物品吗？";

@@ -203,6 +203,9 @@ public class MainSceneTests
 		LocalizationManager.SetLanguage();
 		Assert.Equal("Malaysia", UserInfo.m_szUserLanguage);
 		Assert.Equal("", Cs_Localization_UITEXT.GetGameText(33, null, null, null));
+		UserInfo.m_iSelectLanguageIndex = 7;
+		LocalizationManager.SetLanguage();
+		Assert.Contains("广告", Cs_Localization_UITEXT.GetGameText(17, null, null, null));
 	}
 
 	[Theory]
