@@ -137,15 +137,15 @@ public class Record : MonoBehaviour
 
             // Shows 100% after 1.5 s and hides the loading panel 1 s later, 2.5 s in all.
             StartCoroutine(delayPercent());
-            AndroidJavaClass intentClass = new AndroidJavaClass("android.content.Intent");
+            using AndroidJavaClass intentClass = new AndroidJavaClass("android.content.Intent");
             string ACTION_MEDIA_SCANNER_SCAN_FILE = intentClass.GetStatic<string>("ACTION_MEDIA_SCANNER_SCAN_FILE");
-            AndroidJavaObject scanIntent = new AndroidJavaObject("android.content.Intent", ACTION_MEDIA_SCANNER_SCAN_FILE);
-            AndroidJavaClass uriClass = new AndroidJavaClass("android.net.Uri");
-            AndroidJavaObject uriObject = uriClass.CallStatic<AndroidJavaObject>("parse", "file://" + m_LastFile);
+            using AndroidJavaObject scanIntent = new AndroidJavaObject("android.content.Intent", ACTION_MEDIA_SCANNER_SCAN_FILE);
+            using AndroidJavaClass uriClass = new AndroidJavaClass("android.net.Uri");
+            using AndroidJavaObject uriObject = uriClass.CallStatic<AndroidJavaObject>("parse", "file://" + m_LastFile);
 
-            scanIntent.Call<AndroidJavaObject>("setData", uriObject);
-            AndroidJavaClass unity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-            AndroidJavaObject currentActivity = unity.GetStatic<AndroidJavaObject>("currentActivity");
+            scanIntent.Call<AndroidJavaObject>("setData", uriObject).Dispose();
+            using AndroidJavaClass unity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+            using AndroidJavaObject currentActivity = unity.GetStatic<AndroidJavaObject>("currentActivity");
             currentActivity.Call("sendBroadcast", scanIntent);
 
             // Clearing the path makes the gallery broadcast run once per saved file, not on every

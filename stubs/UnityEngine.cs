@@ -669,7 +669,7 @@ namespace UnityEngine
 	/// The device's stand-in for Java objects: each call is logged with its arguments and nothing is
 	/// sent; a call that returns a value returns a new object (or, for a string, the member's name).
 	/// </summary>
-	public class AndroidJavaObject
+	public class AndroidJavaObject : IDisposable
 	{
 		protected string m_Name;
 
@@ -681,6 +681,10 @@ namespace UnityEngine
 		}
 
 		public AndroidJavaObject(string className, params object[] args) : this(className, true, args)
+		{
+		}
+
+		public void Dispose()
 		{
 		}
 
