@@ -23,7 +23,7 @@ public class Animation2d : MonoBehaviour {
 				g_AnimationImage[i].SetActive(false);
 			}
 
-			StartCoroutine(PlayAnimation_PingPong(fAnimationGapTime));
+			StartCoroutine(PlayAnimation_Loop(fAnimationGapTime));
 		}
 	}
 	
@@ -48,7 +48,7 @@ public class Animation2d : MonoBehaviour {
 		g_AnimationImage[g_AnimationImage.Length-1].SetActive(false);
 	}
 	
-	IEnumerator PlayAnimation_PingPong(float _gapTime)
+	IEnumerator PlayAnimation_Loop(float _gapTime)
 	{
 		float fDelay = _gapTime;
 		int iIndex = 0;

@@ -18,14 +18,14 @@ public class UIFramePreview : MonoBehaviour
 	/// </summary>
 	void OnEnable ()
 	{
-		StartCoroutine(PlayAnimation_PingPong(fAnimationGapTime));
+		StartCoroutine(PlayAnimation_Loop(fAnimationGapTime));
 	}
 
 	/// <summary>
-	/// Despite the name, frames loop forward and wrap to 0 rather than reversing. Both colour
-	/// arrays need at least as many entries as sprite_HaveFrame02.
+	/// Frames loop forward and wrap to 0. Both colour arrays need at least as many entries as
+	/// sprite_HaveFrame02.
 	/// </summary>
-	IEnumerator PlayAnimation_PingPong(float _gapTime)
+	IEnumerator PlayAnimation_Loop(float _gapTime)
 	{
 		float delay = _gapTime;
 
