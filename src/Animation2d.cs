@@ -50,7 +50,6 @@ public class Animation2d : MonoBehaviour {
 	
 	IEnumerator PlayAnimation_Loop(float _gapTime)
 	{
-		float fDelay = _gapTime;
 		int iIndex = 0;
 		// Steps 0..n-1 and wraps to 0; runs until the object is disabled, and OnEnable starts it
 		// again.
@@ -58,7 +57,7 @@ public class Animation2d : MonoBehaviour {
 		{
 			g_AnimationImage[iIndex].SetActive(true);
 			
-			yield return new WaitForSeconds(fDelay);
+			yield return new WaitForSeconds(_gapTime);
 			
 			g_AnimationImage[iIndex].SetActive(false);
 			

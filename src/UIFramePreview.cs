@@ -27,8 +27,6 @@ public class UIFramePreview : MonoBehaviour
 	/// </summary>
 	IEnumerator PlayAnimation_Loop(float _gapTime)
 	{
-		float delay = _gapTime;
-
 		int	iFrameIndex = 0;
 
 		while(true)
@@ -41,7 +39,7 @@ public class UIFramePreview : MonoBehaviour
 			for(int i=0; i<image_Twinkle02.Length; i++)
 				image_Twinkle02[i].color = UIFrameManager.color_FrameTwinkle02_02[iFrameIndex];
 
-			yield return new WaitForSeconds(delay);
+			yield return new WaitForSeconds(_gapTime);
 
 			iFrameIndex++;
 
