@@ -123,7 +123,7 @@ public class CharacterImage : MonoBehaviour
 		string[] tempBase = SpriteData.m_PartsBaseSave[_slotIndex].Split(","[0]);
 
 		// Makeup index is stored before the skin click, which reads it to tint the face parts.
-		SpriteManager.m_iCurrentBasePartsIndex[5] = int.Parse(tempBase[5]);
+		SpriteManager.m_iCurrentBasePartsIndex[(int)UIPartsList.PartsType.MAKEUP] = int.Parse(tempBase[5]);
 		_spriteManager.SetClickItem(UIPartsList.PartsType.BODY_SKIN, int.Parse(tempBase[0]));
 		_spriteManager.SetClickItem(UIPartsList.PartsType.EYELINE, int.Parse(tempBase[1]));
 		string[] tempLensColor = SpriteData.m_PartsSave_LensColor[_slotIndex].Split(","[0]);
@@ -131,7 +131,7 @@ public class CharacterImage : MonoBehaviour
 		// click alone does not guarantee index 1 is ready.
 		SpriteManager.m_iCurrentLensColor[0] = int.Parse(tempLensColor[0]);
 		SpriteManager.m_iCurrentLensColor[1] = int.Parse(tempLensColor[1]);
-		SpriteManager.m_iCurrentBasePartsIndex[1] = int.Parse(tempBase[1]);
+		SpriteManager.m_iCurrentBasePartsIndex[(int)UIPartsList.PartsType.EYELINE] = int.Parse(tempBase[1]);
 		_spriteManager.SetClickItem(UIPartsList.PartsType.LENS, int.Parse(tempBase[2]));
 		_spriteManager.SetClickItem(UIPartsList.PartsType.BROW, int.Parse(tempBase[3]));
 		_spriteManager.SetClickItem(UIPartsList.PartsType.MOUTH, int.Parse(tempBase[4]));

@@ -86,13 +86,13 @@ public class SpriteManager : MonoBehaviour
 		switch(_partsType)
 		{
 		case UIPartsList.PartsType.BODY_SKIN:
-			_spriteInfo.GetSprite_BodySkin(_itemIndex, c.sprite_BodySkin, c.sprite_EyeLine, c.sprite_Mouth, c.sprite_MakeUp, m_iCurrentBasePartsIndex[5]);
+			_spriteInfo.GetSprite_BodySkin(_itemIndex, c.sprite_BodySkin, c.sprite_EyeLine, c.sprite_Mouth, c.sprite_MakeUp, m_iCurrentBasePartsIndex[(int)UIPartsList.PartsType.MAKEUP]);
 			break;
 		case UIPartsList.PartsType.EYELINE:
 			_spriteInfo.GetSprite_EyeLine(_itemIndex, c.sprite_EyeLine, c.sprite_EyeBG, c.sprite_Lens, c._eyeLineAniamtion);
 			break;
 		case UIPartsList.PartsType.LENS:
-			_spriteInfo.GetSprite_Lens(_itemIndex, m_iCurrentLensColor, c.sprite_Lens, m_iCurrentLensSelectNum, m_iCurrentBasePartsIndex[1]);
+			_spriteInfo.GetSprite_Lens(_itemIndex, m_iCurrentLensColor, c.sprite_Lens, m_iCurrentLensSelectNum, m_iCurrentBasePartsIndex[(int)UIPartsList.PartsType.EYELINE]);
 			break;
 		case UIPartsList.PartsType.BROW:
 			_spriteInfo.GetSprite_Brow(_itemIndex, c.sprite_Brow);

@@ -135,7 +135,7 @@ public class MainSceneTests
 				Assert.Equal(i == choice, Game.Active("Canvas/Main/Editor/LensSelect/" + images[i]));
 		}
 		Game.Tap("Canvas/Main/Editor SetLensSelect", "Canvas/Manager SetClickItem LENS 4");
-		Assert.Equal("Lens_" + SpriteManager.m_iCurrentBasePartsIndex[1] + "_4", Game.Sprite(Editor + "/Lens0"));
+		Assert.Equal("Lens_" + SpriteManager.m_iCurrentBasePartsIndex[(int)UIPartsList.PartsType.EYELINE] + "_4", Game.Sprite(Editor + "/Lens0"));
 		Assert.Equal("Lens_0_0", Game.Sprite(Editor + "/Lens1"));
 	}
 
